@@ -1,0 +1,7 @@
+namespace BrileVan.Html.Editor
+{
+    /// <summary>
+    /// Takes no arguments and returns nothing.
+    /// </summary>
+    internal delegate void FindReplaceResetDelegate();
+}

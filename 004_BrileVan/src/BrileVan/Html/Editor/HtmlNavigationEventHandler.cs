@@ -1,0 +1,7 @@
+namespace BrileVan.Html.Editor
+{
+    /// <summary>
+    /// The handler receives HtmlNavigationEventArgs as its event data.
+    /// </summary>
+    public delegate void HtmlNavigationEventHandler(object sender, HtmlNavigationEventArgs e);
+}
