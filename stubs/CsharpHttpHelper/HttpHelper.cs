@@ -54,7 +54,7 @@ namespace CsharpHttpHelper
 
     public class HttpHelper
     {
-        /// <summary>Sends the request the item describes; a failure is returned in Exception with Html empty.</summary>
+        /// <summary>Sends the request the item describes; a failure or an error status is returned in Exception.</summary>
         public static HttpResult GetHtml(HttpItem item)
         {
             var result = new HttpResult { Html = "" };
@@ -92,6 +92,7 @@ namespace CsharpHttpHelper
                 catch (WebException e) when (e.Response is HttpWebResponse)
                 {
                     response = (HttpWebResponse)e.Response;
+                    result.Exception = e;
                 }
                 using (response)
                 {
