@@ -29,6 +29,7 @@ using BrileVan.Common.Http;
 using BrileVan.Common.Helper;
 using HtmlAgilityPack;
 using BrileVan.Log;
+using BrileVan.Common.Config.dtCfg;
 using System.Data;
 using DevExpress.XtraGrid.Views.Base;
 using BrileVan.Common.Thread;

@@ -6,6 +6,8 @@ using System;
 
 namespace BrileVan.Common.Thread
 {
+    public delegate void ThreadCountChangedHandle(object sender, ThreadCountChangedEventArgs e);
+
     public class ThreadCountChangedEventArgs : EventArgs
     {
         private int threadCount;//线程数量
