@@ -51,7 +51,31 @@ namespace BrileVan.Common
         }
     }
 
+    /// <summary>
+    /// Base of the library's dialogs; the small ones lay out labelled text boxes and buttons one
+    /// row under another.
+    /// </summary>
     public class CustomForm : DevExpress.XtraEditors.XtraForm
     {
+        private int nextTop = 12;
+
+        protected TextBox AddField(string label, string text)
+        {
+            this.Controls.Add(new Label { Text = label, Left = 12, Top = nextTop + 3, Width = 90 });
+            TextBox box = new TextBox { Text = text, Left = 105, Top = nextTop, Width = 260 };
+            this.Controls.Add(box);
+            nextTop += 30;
+            this.ClientSize = new System.Drawing.Size(380, nextTop + 40);
+            return box;
+        }
+
+        protected Button AddButton(string text, System.EventHandler click)
+        {
+            Button button = new Button { Text = text, Left = 290, Top = nextTop + 5, Width = 75 };
+            button.Click += click;
+            this.Controls.Add(button);
+            this.AcceptButton = button;
+            return button;
+        }
     }
 }

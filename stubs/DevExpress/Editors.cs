@@ -105,6 +105,7 @@ namespace DevExpress.XtraEditors.Repository
         internal Control Owner;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        public string Name { get; set; }
         public bool AutoHeight { get; set; }
         public bool AutoComplete { get; set; }
         public bool AllowFocused { get; set; }
@@ -241,6 +242,7 @@ namespace DevExpress.XtraEditors
     public class MemoEdit : TextEdit
     {
         public MemoEdit() { Multiline = true; ScrollBars = ScrollBars.Vertical; }
+        public bool UseOptimizedRendering { get; set; }
     }
 
     public class HyperLinkEdit : TextEdit

@@ -76,7 +76,7 @@ namespace DevExpress.XtraGrid
     {
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
+        public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
         public bool FixedWidth { get; set; }
     }
 }

@@ -18,7 +18,7 @@ namespace BrileVan.Common.Http
     {
         static CookieContainer cookieContainer = new CookieContainer();
 
-        public static HttpResult GET(string url, System.Net.CookieContainer cc, string referer, Encoding encode, int timeout, string proxyIp = null, bool logHttp = false, bool asyn = false, bool autoRedirt = true, ResultType resultType = ResultType.String)
+        public static HttpResult GET(string url, System.Net.CookieContainer cc, string referer, Encoding encode, int timeout = 30000, string proxyIp = null, bool logHttp = false, bool asyn = false, bool autoRedirt = true, ResultType resultType = ResultType.String)
         {
             //创建Httphelper参数对象
             HttpItem item = new HttpItem()
@@ -89,7 +89,7 @@ namespace BrileVan.Common.Http
         }
 
 
-        public static HttpResult POST(string url, string postdata, CookieContainer cc, string referer, Encoding encode, int timeout, string proxyIp = null, bool logHttp = false, bool asyn = false, bool autoRedirt = true, ResultType resultType = ResultType.String)
+        public static HttpResult POST(string url, string postdata, CookieContainer cc, string referer, Encoding encode, int timeout = 30000, string proxyIp = null, bool logHttp = false, bool asyn = false, bool autoRedirt = true, ResultType resultType = ResultType.String)
         {
             //创建Httphelper参数对象
             HttpItem item = new HttpItem()

@@ -176,7 +176,7 @@ namespace BrileVan.Common.User
         {
             WaitFormX.Show(this, "正在初始化 ...");
             this.getUserFReg();
-            Thread th = new Thread(new ParameterizedThreadStart(th_PreLoad));
+            System.Threading.Thread th = new System.Threading.Thread(new ParameterizedThreadStart(th_PreLoad));
             th.Start();
         }
 
