@@ -18,6 +18,7 @@ namespace BrileVan.AdminUidExtract
             // The first argument, if present, becomes forumhome; otherwise it is "".
             forumhome = args.Length > 0 ? args[0] : "";
 			DevExpress.Skins.SkinManager.EnableFormSkins();
+			DevExpress.UserSkins.BonusSkins.Register();
 			DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle("DevExpress Style");
 			Application.Run(new MainWindow());
 		}
