@@ -27,7 +27,15 @@ namespace Tests
             using (TestServer server = new TestServer((ctx, body) => Home))
             {
                 MainWindow window = NewWindow();
-                window.OpenForum(server.Url, false);
+                window.Show();
+                window.textBox_url.Text = server.Url;
+                window.button_open.PerformClick();
+                for (int i = 0; i < 200 && !window.button_open.Enabled; i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Equal(2, window.grid_flates.Rows.Count);
                 Assert.IsType<BrileVan.AdminUidExtract.discuz.Forum>(window.Forum);
                 Assert.Equal("discuz_x3.x", window.Forum.RegularName);
                 Assert.Equal("Test Forum", window.Forum.Name);
@@ -47,6 +55,7 @@ namespace Tests
                 Assert.Equal("Renamed", again.Forum.Setting.Flates.FlateRow(2).FlateName);
                 again.Forum.Setting.DelAllFlate();
                 Assert.Equal(0, again.Forum.Setting.Flates.Rows.Count);
+                window.Close();
             }
         }
 

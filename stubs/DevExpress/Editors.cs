@@ -218,14 +218,18 @@ namespace DevExpress.XtraEditors
         public object StyleController { get; set; }
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         public new BorderStyles BorderStyle { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class TextEdit : TextBox
