@@ -5,10 +5,13 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
+// The forms under test share one Mono WinForms driver, so tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>
-    /// HTTP server on 127.0.0.1 answering every request with the handler's page (UTF-8);
+    /// HTTP server on this machine answering every request with the handler's page (UTF-8);
     /// a null page gives 404.
     /// </summary>
     internal sealed class TestServer : IDisposable
@@ -24,7 +27,8 @@ namespace Tests
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             Url = string.Format("http://127.0.0.1:{0}/", port);
-            listener.Prefixes.Add(Url);
+            // Any host name, so a request sent through this server as a proxy is answered too.
+            listener.Prefixes.Add(string.Format("http://*:{0}/", port));
             listener.Start();
             new Thread(Loop) { IsBackground = true }.Start();
         }

@@ -190,6 +190,7 @@ namespace DevExpress.XtraEditors.Repository
                 items.Add(item);
                 owner.Controls.Add(item.Button);
             }
+            owner.ItemsAdded();
         }
     }
 }
@@ -322,6 +323,12 @@ namespace DevExpress.XtraEditors
         }
         object editValue;
         public event EventHandler SelectedIndexChanged;
-        protected override void OnCreateControl() { base.OnCreateControl(); if (selectedIndex < 0 && editValue != null) EditValue = editValue; }
+        /// <summary>An edit value set before the items selects its item once they are added, without a change event.</summary>
+        internal void ItemsAdded()
+        {
+            if (selectedIndex >= 0 || editValue == null) return;
+            for (int i = 0; i < Properties.Items.Count; i++)
+                if (Equals(Properties.Items[i].Value, editValue)) { selectedIndex = i; Properties.Items[i].Button.Checked = true; }
+        }
     }
 }

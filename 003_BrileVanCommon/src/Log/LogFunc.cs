@@ -1,7 +1,7 @@
 /*
  * BrileVan.Log: exception log, HTTP log folders and the helpers that write them. Strings the
- * program keeps hidden are not decoded here: the two decoding calls refuse, and their caller
- * catches that.
+ * program keeps hidden are not decoded here: the two decoding calls hand their text back as it
+ * is, still encoded.
  */
 using System;
 using System.IO;
@@ -72,12 +72,12 @@ namespace BrileVan.Log
 
         public static string DESCryptoDe(string text)
         {
-            throw new NotSupportedException("Hidden strings are not decoded.");
+            return text;
         }
 
         public static string DecryptDES(string text, string key)
         {
-            throw new NotSupportedException("Hidden strings are not decoded.");
+            return text;
         }
     }
 }
