@@ -113,5 +113,32 @@ namespace Tests
                 Assert.Equal("closed", reply.ExReply.Message);
             }
         }
+
+        [Fact]
+        public void ErrorFormAndSearchComboServeOtherPrograms()
+        {
+            string shown = null;
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToArray())
+                {
+                    shown = f.Text + ":" + ((System.Windows.Forms.Control)f.GetType().GetField("memoEdit1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).Text;
+                    f.Close();
+                }
+            };
+            answer.Start();
+            BrileVan.Common.Forms.fmShowError.ShowError(null, "boom");
+            answer.Dispose();
+            Assert.Equal("错误查看:boom", shown);
+
+            var combo = new BrileVan.Common.Controls.ComboBoxEditEx { _CustomItems = new[] { "http://a.example/", "http://b.example/" } };
+            combo.Text = "b.";
+            Assert.Equal(1, combo.Properties.Items.Count);
+            combo.Text = "bbs.x.com/forum.php";
+            Assert.Equal("http://bbs.x.com/", combo.GetSelectItemASUrl());
+            combo.Text = "not a url";
+            Assert.ThrowsAny<Exception>(() => combo.GetSelectItemASUrl());
+        }
     }
 }

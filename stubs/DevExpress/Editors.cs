@@ -275,11 +275,13 @@ namespace DevExpress.XtraEditors
         public object OldEditValue { get; private set; } = "";
         string lastText = "";
         public event ButtonPressedEventHandler ButtonPressed;
-        public virtual void ShowPopup() { DroppedDown = true; }
+        bool showingPopup;
+        /// <summary>Opens the list; ButtonPressed comes only from the user's drop-down button, not from here.</summary>
+        public virtual void ShowPopup() { showingPopup = true; try { DroppedDown = true; } finally { showingPopup = false; } }
         public bool DoValidate() { OldEditValue = Text; return true; }
         protected override void OnTextChanged(EventArgs e) { OldEditValue = lastText; lastText = Text; base.OnTextChanged(e); }
         protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); Properties.RaiseMouseDown(this, e); }
-        protected override void OnDropDown(EventArgs e) { base.OnDropDown(e); ButtonPressed?.Invoke(this, new ButtonPressedEventArgs(null)); }
+        protected override void OnDropDown(EventArgs e) { base.OnDropDown(e); if (!showingPopup) ButtonPressed?.Invoke(this, new ButtonPressedEventArgs(null)); }
     }
 
     public class SpinEdit : NumericUpDown

@@ -254,8 +254,10 @@ namespace DevExpress.XtraTab
 {
     public class XtraTabPage : TabPage { }
 
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public XtraTabPage SelectedTabPage { get { return SelectedTab as XtraTabPage; } set { SelectedTab = value; } }
         public new XtraTabPageCollection TabPages { get { return new XtraTabPageCollection(this); } }
     }

@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using BrileVan.Common;
+using BrileVan.Common.User;
+using Xunit;
+
+namespace Tests
+{
+    public class LoginTests
+    {
+        static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void LoginFormRemembersTheUserAndShowsTheRefusal()
+        {
+            using (TestServer server = new TestServer((ctx, body) => "formhash=f00d"))
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                string app = "Tests" + Guid.NewGuid().ToString("N");
+                CUser user = new CUser(new Server(server.Url, Encoding.UTF8), app, null);
+                fmLogin form = new fmLogin(user);
+                form.Show();
+                Field<TextBox>(form, "textBox_lg_u").Text = "user";
+                Field<TextBox>(form, "textBox_lg_p").Text = "pass";
+                Field<CheckBox>(form, "checkEdit_keepPass").Checked = true;
+                form.saveUser2Reg();
+                Field<TextBox>(form, "textBox_lg_p").Text = "";
+                form.getUserFReg();
+                Assert.Equal("pass", Field<TextBox>(form, "textBox_lg_p").Text);
+
+                ProxyManagerTests.Click(form, "button_login");
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.Equal(ErrorType.Exception, user.login());
+                form.Close();
+                Directory.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), app), true);
+            }
+        }
+    }
+}
