@@ -6,7 +6,7 @@ export MONO_IOMAP=all
 dotnet build BrileVan.slnx -c Release -nologo -v q
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
-out=$(xvfb-run -a mono "$runner" tests/bin/Release/net48/Tests.dll -noshadow 2>&1)
+out=$(xvfb-run -a mono "$runner" tests/bin/Release/net48/Tests.dll -noshadow -noappdomain 2>&1)
 rc=$?
 set -e
 echo "$out"
