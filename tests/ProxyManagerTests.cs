@@ -75,8 +75,12 @@ namespace Tests
             VpnClient.VpnClientWindow.Servers.Add(new WinAPIHelper.WinListViewRow("slow", "150", "中国"));
             VpnClient.VpnClientWindow.Servers.Add(new WinAPIHelper.WinListViewRow("fast", "40", "中国"));
             VpnClient.VpnClientWindow.Servers.Add(new WinAPIHelper.WinListViewRow("mid", "60", "中国"));
-            BrileVan.Common.Helper.VpnHelper.Test(config, log.Add);
+            Assert.ThrowsAny<Exception>(() => BrileVan.Common.Helper.VpnHelper.Test(config, log.Add));
             Assert.Contains("fast", log[0]);
+            VpnClient.VpnClientWindow.DialSucceeds = true;
+            BrileVan.Common.Helper.VpnHelper.Test(config, log.Add);
+            Assert.Contains("VPN已连接", log[log.Count - 1]);
+            VpnClient.VpnClientWindow.DialSucceeds = false;
         }
     }
 }

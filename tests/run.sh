@@ -13,4 +13,7 @@ echo "$out"
 total=$(echo "$out" | sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' | tail -1)
 read -r t e f <<<"${total:-0 1 0}"
 echo "xunit: $((t - f)) passed, $((f + e)) failed"
-[ "$rc" -eq 0 ] && [ "$t" -gt 0 ]
+# Mono can abort while tearing down threads after the runner has printed its summary; the
+# summary decides then, and a run that never reaches it fails.
+[ "$rc" -eq 0 ] || echo "runner exit code $rc"
+[ "$t" -gt 0 ] && [ "$e" -eq 0 ] && [ "$f" -eq 0 ]

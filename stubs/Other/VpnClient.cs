@@ -1,6 +1,6 @@
 // Stand-in for the Windows VPN client that VpnHelper drives through its window (a device-like
-// outside program, not rebuilt). No VPN software runs here: the server list starts empty and a
-// connect only records the chosen server.
+// outside program, not rebuilt). No VPN software runs here: the server list starts empty, and a
+// dial reports the outcome set in DialSucceeds (off until a run sets it).
 using System.Collections.Generic;
 using WinAPIHelper;
 
@@ -27,10 +27,12 @@ namespace VpnClient
             return Servers.FindAll(r => r.Cells.Count > 2 && r.Cells[2] == country);
         }
 
+        public static bool DialSucceeds;
+
         public bool Connect(WinListViewRow server, int timeoutSeconds)
         {
-            Connected = server;
-            return true;
+            Connected = DialSucceeds ? server : null;
+            return DialSucceeds;
         }
 
         public void Disconnect()
