@@ -1,4 +1,4 @@
-// One short example per library: mono Examples.exe skins|common|html|treelist
+// One short example per library: mono Examples.exe skins|common|proxymgr|login [forum base path]|html|treelist
 using System;
 using System.Net;
 using System.Text;
@@ -21,6 +21,15 @@ namespace Examples
                 case "common":
                     Common();
                     break;
+                case "proxymgr":
+                    ProxyMgr();
+                    break;
+                case "login":
+                    // The forum base path is the setting that points the user classes at a server.
+                    string basePath = args.Length > 1 ? args[1] : "http://127.0.0.1:8080/";
+                    BrileVan.Common.User.CUser user = new BrileVan.Common.User.CUser(new BrileVan.Common.Server(basePath, Encoding.UTF8), "Examples", null);
+                    Console.WriteLine("Login: " + new BrileVan.Common.User.fmLogin(user).ShowDialog());
+                    break;
                 case "html":
                     Console.WriteLine(BrileVan.Html.Editor.Classes.Functions.FilterBodyHtml("<div class=\"x\" id=\"y\">pasted</div><div>text</div>"));
                     break;
@@ -30,7 +39,7 @@ namespace Examples
                     Console.WriteLine("Identify-control answer: " + (DevExpress.Utils.CodedUISupport.DXControlsSupported)tree.Identify().ToInt32());
                     break;
                 default:
-                    Console.WriteLine("usage: Examples.exe skins|common|html|treelist");
+                    Console.WriteLine("usage: Examples.exe skins|common|proxymgr|login [forum base path]|html|treelist");
                     break;
             }
         }
@@ -73,6 +82,21 @@ namespace Examples
             }
             while (done < 2) Thread.Sleep(50);
             listener.Close();
+        }
+
+        /// <summary>
+        /// Opens the proxy manager; its switch-IP settings are read from and saved to
+        /// SwitchIpCfg.dat beside the program whenever they change.
+        /// </summary>
+        static void ProxyMgr()
+        {
+            string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SwitchIpCfg.dat");
+            BrileVan.Common.SwitchIpClass.SwitchIpCfg config = System.IO.File.Exists(file)
+                ? (BrileVan.Common.SwitchIpClass.SwitchIpCfg)BrileVan.Common.IO.SerializeHelper._FillBySeri_Base64(System.IO.File.ReadAllText(file))
+                : new BrileVan.Common.SwitchIpClass.SwitchIpCfg();
+            BrileVan.Common.Forms.fmProxyMgr form = new BrileVan.Common.Forms.fmProxyMgr(new BrileVan.Common.Config.dtCfg.DataSetProxy(), config);
+            form.ConfigChanged += () => System.IO.File.WriteAllText(file, BrileVan.Common.IO.SerializeHelper._GetSeriString_Base64(config));
+            Application.Run(form);
         }
 
         class Tree : DevExpress.XtraTreeList.TreeList

@@ -1,6 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 using System.Data;
+using BrileVan.Common.IO;
 
 namespace BrileVan.AdminUidExtract {
     /// <summary>

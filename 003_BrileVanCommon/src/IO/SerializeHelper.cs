@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 
-namespace BrileVan.AdminUidExtract
+namespace BrileVan.Common.IO
 {
     /// <summary>
     /// Binary serialisation of an object to Base64 text and back.
