@@ -61,8 +61,34 @@ namespace Tests
 
                 Click(form, "button_clearInvalid");
                 Assert.Equal(1, data.dtProxyIp.Count);
+                Click(form, "button_checkIp");
+                Assert.True(data.dtProxyIp[0].Select);
+                Click(form, "button_deleteIp");
+                Assert.Equal(0, data.dtProxyIp.Count);
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void SourceDialogAddsAndEditsASource()
+        {
+            DataSetProxy data = new DataSetProxy();
+            Accept(new fmProxyIpSource(data.dtProxyIpSource, null), "list", "http://127.0.0.1/list");
+            Assert.True(data.dtProxyIpSource.Select("Select=1").Length == 1);
+            DataSetProxy.dtProxyIpSourceRow row = (DataSetProxy.dtProxyIpSourceRow)data.dtProxyIpSource.Rows[0];
+            Accept(new fmProxyIpSource(data.dtProxyIpSource, row), "renamed", "http://127.0.0.1/other");
+            Assert.Equal(1, data.dtProxyIpSource.Count);
+            Assert.Equal("renamed", row.Name);
+            Assert.Equal("http://127.0.0.1/other", row.URL);
+        }
+
+        static void Accept(Form dialog, params string[] texts)
+        {
+            TextBox[] boxes = dialog.Controls.OfType<TextBox>().ToArray();
+            for (int i = 0; i < texts.Length; i++) boxes[i].Text = texts[i];
+            dialog.Show();
+            dialog.Controls.OfType<Button>().Single().PerformClick();
+            dialog.Dispose();
         }
 
         [Fact]
