@@ -16,7 +16,7 @@ namespace Tests
         }
 
         [Fact]
-        public void LoginFormRemembersTheUserAndShowsTheRefusal()
+        public void LoginFormRemembersTheUserShowsTheRefusalAndRegisters()
         {
             using (TestServer server = new TestServer((ctx, body) => "formhash=f00d"))
             {
@@ -37,6 +37,17 @@ namespace Tests
                 Assert.Equal(DialogResult.None, form.DialogResult);
                 Assert.Equal(ErrorType.Exception, user.login());
                 form.Close();
+
+                fmReg reg = new fmReg(user.Server, app);
+                TextBox[] boxes = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.OfType<TextBox>(reg.Controls));
+                boxes[0].Text = "newuser";
+                boxes[1].Text = "newpass";
+                boxes[2].Text = "a@b.c";
+                reg.Show();
+                System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<Button>(reg.Controls)).PerformClick();
+                Assert.Equal(DialogResult.Yes, reg.DialogResult);
+                form.getUserFReg();
+                Assert.Equal("newuser", Field<TextBox>(form, "textBox_lg_u").Text);
                 Directory.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), app), true);
             }
         }
