@@ -33,6 +33,11 @@ namespace Tests
                 var post = HttpBaseHelper.POST(server.Url + "b", data, cc, server.Url, Encoding.UTF8);
                 Assert.Equal("post /b cookie=sid=abc body=name=%e8%ae%ba%e5%9d%9b", post.Html.ToLower());
                 Assert.Single(Directory.GetFiles(HttpLog.HttpDir, "*.htm"));
+                MultipartData form = new MultipartData();
+                form.AddData("title", "hello");
+                var multipart = HttpBaseHelper.POSTMultipart(server.Url + "c", form, cc, server.Url, Encoding.UTF8, 5000);
+                Assert.Contains("name=\"title\"", multipart.Html);
+                Assert.Contains(form.Boundary, multipart.Html);
                 Assert.NotNull(HttpBaseHelper.GET("http://127.0.0.1:1/", null, "", Encoding.UTF8, 5000).Exception);
             }
         }

@@ -46,7 +46,6 @@ namespace BrileVan.Common.User
             }
             catch (Exception ex)
             {
-                err = ErrorType.Exception;
                 MessageHelper.ShowError(this, ex.Message);
                 return;
             }
