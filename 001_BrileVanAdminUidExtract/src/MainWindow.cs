@@ -26,7 +26,6 @@ namespace BrileVan.AdminUidExtract
         internal Button button_save = new Button { Text = "保存", Left = 452, Top = 62, Width = 70 };
         internal DataGridView grid_flates = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
         private BackgroundWorker worker = new BackgroundWorker();
-        private WaitFormU wait;
 
         internal ForumBase Forum { get; private set; }
 
@@ -53,7 +52,7 @@ namespace BrileVan.AdminUidExtract
         {
             if (worker.IsBusy) return;
             button_open.Enabled = button_extract.Enabled = false;
-            wait = WaitFormU.Show(grid_flates, "正在识别论坛、提取板块 ...");
+            WaitFormX.Show(this, "正在识别论坛、提取板块 ...");
             worker.RunWorkerAsync(new object[] { textBox_url.Text.Trim(), extract });
         }
 
@@ -86,12 +85,7 @@ namespace BrileVan.AdminUidExtract
 
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (wait != null)
-            {
-                wait.Parent.Controls.Remove(wait);
-                wait.Dispose();
-                wait = null;
-            }
+            WaitFormX.HideForm();
             button_open.Enabled = button_extract.Enabled = true;
             if (e.Error != null)
             {

@@ -2,7 +2,6 @@
  * URL, encoding, cookie and small system helpers shared by the HTTP, user and program code.
  */
 using System;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
@@ -86,10 +85,7 @@ namespace BrileVan.Common.IO
         /// <summary>Writes text to a file, creating its folder.</summary>
         public static void _SaveHtml(string path, string text)
         {
-            string dir = Path.GetDirectoryName(path);
-            if (!string.IsNullOrEmpty(dir))
-                Directory.CreateDirectory(dir);
-            File.WriteAllText(path, text, Encoding.UTF8);
+            BrileVan.Log.LogFunc._SaveHtml(path, text, Encoding.UTF8);
         }
 
         public static void _SetClipboard(string text)

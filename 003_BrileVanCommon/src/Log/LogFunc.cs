@@ -20,11 +20,13 @@ namespace BrileVan.Log
     {
         public static string LogFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "Exception.log");
 
+        private static readonly object locker = new object();
+
         public static void _LogException(Exception ex)
         {
             try
             {
-                lock (LogFile)
+                lock (locker)
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(LogFile));
                     File.AppendAllText(LogFile, string.Format("{0:yyyy-MM-dd HH:mm:ss} {1}{2}", DateTime.Now, ex, Environment.NewLine), Encoding.UTF8);
