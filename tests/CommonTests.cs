@@ -39,6 +39,7 @@ namespace Tests
                 Assert.Contains("name=\"title\"", multipart.Html);
                 Assert.Contains(form.Boundary, multipart.Html);
                 Assert.NotNull(HttpBaseHelper.GET("http://127.0.0.1:1/", null, "", Encoding.UTF8, 5000).Exception);
+                Assert.Null(HttpBaseHelper.GET_IMG(server.Url + "not-an-image", cc, server.Url, 5000));
             }
         }
 
@@ -90,12 +91,13 @@ namespace Tests
         [Fact]
         public void LoginIsRefusedWhileRegisterPostAndReplyReachTheForum()
         {
+            string posted = null;
             using (TestServer server = new TestServer((ctx, body) =>
             {
                 string q = ctx.Request.Url.Query;
                 if (q.Contains("mod=regxmsr") && body.Length == 0) return "<input name=\"formhash\" value=\"f00d\" />";
                 if (q.Contains("mod=regxmsr")) return body.Contains("xmsrU=taken") ? "errorhandle_reg('name taken')" : "ok";
-                if (q.Contains("action=newthread")) return "{'tid':'42'}";
+                if (q.Contains("action=newthread")) { posted = body; return "{'tid':'42'}"; }
                 if (q.Contains("action=reply")) return "errorhandle_reply('closed')";
                 return "formhash=f00d";
             }))
@@ -113,6 +115,8 @@ namespace Tests
                 Assert.Equal("name taken", taken.Exception.Message);
 
                 Assert.Equal(42, user.PostLog(2, "body"));
+                Assert.Equal(ErrorType.Success, new Post(2, 7, "title", "body", user).SendPost());
+                Assert.Contains("typeid=7", posted);
                 Reply reply = new Reply(42, "text", user);
                 Assert.Equal(ErrorType.ServerBack, reply.reply());
                 Assert.Equal("closed", reply.ExReply.Message);
@@ -144,6 +148,11 @@ namespace Tests
             Assert.Equal("http://bbs.x.com/", combo.GetSelectItemASUrl());
             combo.Text = "not a url";
             Assert.ThrowsAny<Exception>(() => combo.GetSelectItemASUrl());
+
+            // Picking the header line first, with no earlier edit value, leaves the text empty.
+            var prompt = new BrileVan.Common.Controls.ComboBoxEditEx { _ShowPrompt = true, _CustomItems = new[] { "http://a.example/" } };
+            prompt.SelectedIndex = 0;
+            Assert.Equal("", prompt.Text);
         }
     }
 }

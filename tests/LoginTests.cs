@@ -29,6 +29,11 @@ namespace Tests
                 Field<TextBox>(form, "textBox_lg_p").Text = "pass";
                 Field<CheckBox>(form, "checkEdit_keepPass").Checked = true;
                 form.saveUser2Reg();
+                // The remembered password does not come back with the key the program ships.
+                string saved = File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), app, "Data", "user.dat"));
+                string decoded = "";
+                try { decoded = Encryp.TripleDESCryptoDe(saved); } catch (Exception) { }
+                Assert.DoesNotContain("pass", decoded);
                 Field<TextBox>(form, "textBox_lg_p").Text = "";
                 form.getUserFReg();
                 Assert.Equal("pass", Field<TextBox>(form, "textBox_lg_p").Text);

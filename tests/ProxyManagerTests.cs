@@ -49,13 +49,19 @@ namespace Tests
                 System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 fmProxyMgr form = new fmProxyMgr(data, config);
                 form.Show();
+                // The proxy table is bound to the grid, so its rows change on this (UI) thread only.
+                int ui = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                bool offUi = false;
+                data.dtProxyIp.RowChanged += (s, e) => offUi |= System.Threading.Thread.CurrentThread.ManagedThreadId != ui;
 
                 Click(form, "button_downProxyIp");
+                Assert.False(offUi);
                 Assert.Equal(2, data.dtProxyIp.Count);
                 Assert.Equal("本地", data.dtProxyIp[0].Description);
                 Assert.Equal("HTTPS", data.dtProxyIp[1].Type);
 
                 Click(form, "button_checkAllIp");
+                Assert.False(offUi);
                 Assert.True(data.dtProxyIp[0].Select);
                 Assert.False(data.dtProxyIp[1].Select);
 

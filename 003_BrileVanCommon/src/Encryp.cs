@@ -1,6 +1,7 @@
 /*
- * TripleDES encryption of the program's own data (such as user.dat) with the program's own key,
- * as Base64 text.
+ * TripleDES encryption of the program's own data with the program's own key, as Base64 text.
+ * Remembered user names and passwords (user.dat) are protected for the current Windows user
+ * instead, so a copy of the file does not reveal them.
  */
 using System;
 using System.Security.Cryptography;
@@ -26,6 +27,17 @@ namespace BrileVan.Common
             byte[] data = Convert.FromBase64String(base64);
             using (var des = TripleDES.Create())
                 return Encoding.UTF8.GetString(des.CreateDecryptor(key, iv).TransformFinalBlock(data, 0, data.Length));
+        }
+
+        /// <summary>Base64 text, which never holds the "----" that user.dat puts between its parts.</summary>
+        public static string UserProtect(string text)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(text), null, DataProtectionScope.CurrentUser));
+        }
+
+        public static string UserUnprotect(string base64)
+        {
+            return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(base64), null, DataProtectionScope.CurrentUser));
         }
     }
 }

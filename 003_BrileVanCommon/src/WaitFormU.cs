@@ -1,7 +1,7 @@
 /*
  * Shows a "please wait" overlay with a caption and a description, placed in a target control's
  * parent and brought to the front over the target. The static Show overloads build the overlay,
- * set its text, position it from the target's size and display it. The overload with a callback
+ * set its text, centre it on the target and display it. The overload with a callback
  * wires it to the close label. Clicking that label either runs the callback and switches the
  * description to a stopping message, or hides the overlay when there is no callback.
  */
@@ -39,9 +39,9 @@ namespace BrileVan.Common
             if (target == null || target.Parent == null) return null;
             WaitFormU form = new WaitFormU();
             form.SetDescription(text);
-            // Only the target's size is used, so a 490×280 target with the 290×80 overlay gives
-            // (100,100) in the parent's coordinates.
-            form.Location = new Point((target.Width - form.Width) / 2, (target.Height - form.Height) / 2);
+            // Centred on the target in the parent's coordinates: a 490×280 target at (10,20) with
+            // the 290×80 overlay gives (110,120).
+            form.Location = new Point(target.Left + (target.Width - form.Width) / 2, target.Top + (target.Height - form.Height) / 2);
             target.Parent.Controls.Add(form);
             form.BringToFront();
             form.Show();
@@ -53,7 +53,7 @@ namespace BrileVan.Common
             if (target == null || target.Parent == null) return null;
             WaitFormU form = new WaitFormU(handle, closeTooltip);
             form.SetDescription(text);
-            form.Location = new Point((target.Width - form.Width) / 2, (target.Height - form.Height) / 2);
+            form.Location = new Point(target.Left + (target.Width - form.Width) / 2, target.Top + (target.Height - form.Height) / 2);
             target.Parent.Controls.Add(form);
             form.BringToFront();
             form.Show();

@@ -271,9 +271,9 @@ namespace DevExpress.XtraEditors
         public RepositoryItemComboBox Properties { get; private set; }
         public object StyleController { get; set; }
         public object EditValue { get { return Text; } set { Text = Convert.ToString(value); } }
-        /// <summary>The text the editor held before the current change.</summary>
-        public object OldEditValue { get; private set; } = "";
-        string lastText = "";
+        /// <summary>The text the editor held before the current change; null before the first one.</summary>
+        public object OldEditValue { get; private set; }
+        string lastText;
         public event ButtonPressedEventHandler ButtonPressed;
         bool showingPopup;
         /// <summary>Opens the list; ButtonPressed comes only from the user's drop-down button, not from here.</summary>

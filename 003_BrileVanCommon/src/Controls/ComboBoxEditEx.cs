@@ -153,10 +153,10 @@ namespace BrileVan.Common.Controls
         {
             string searchText = Text;
             // Only the header line starts with a dash, so choosing it puts the previous edit value
-            // back as the text.
+            // back as the text, or empty text when there was none.
             if (searchText.StartsWith("—"))
             {
-                Text = searchText = OldEditValue.ToString();
+                Text = searchText = Convert.ToString(OldEditValue);
             }
             DoValidate();
             if ((showPrompt && SelectedIndex > 0) || (showPrompt == false && SelectedIndex >= 0))

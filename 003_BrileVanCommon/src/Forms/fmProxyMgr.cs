@@ -208,9 +208,9 @@ namespace BrileVan.Common.Forms
 
                     // Each match starts at a dotted quad and runs lazily up to, but not including,
                     // the next dotted quad (the lookahead consumes nothing), so it captures the
-                    // cells belonging to one address, such as port, type and location. A match
-                    // forms only when another address follows it.
-                    string pattern = @"\d{1,3}(\.\d{1,3}){3}.*?(?=\d{1,3}(\.\d{1,3}){3})";
+                    // cells belonging to one address, such as port, type and location. The last
+                    // address runs to the end of the page.
+                    string pattern = @"\d{1,3}(\.\d{1,3}){3}.*?(?=\d{1,3}(\.\d{1,3}){3}|$)";
                     MatchCollection mcs = Regex.Matches(result.Html, pattern, RegexOptions.IgnoreCase | RegexOptions.Singleline);
                     lock (dataSetProxy.dtProxyIp)
                     {
@@ -259,8 +259,9 @@ namespace BrileVan.Common.Forms
                                     desc = Regex.Replace(mdesc.Groups[0].Value, @"\s+", " ");
                                 }
                                 // Downloaded rows start unticked, unlike imported ones, so a
-                                // selected-only check ignores them until the user ticks them.
-                                dataSetProxy.dtProxyIp.AdddtProxyIpRow(false, type, ip, port, @"未验证", desc);
+                                // selected-only check ignores them until the user ticks them. The
+                                // table is bound to the grid, so the row is added on the UI thread.
+                                this.BeginInvoke(new MethodInvoker(delegate { dataSetProxy.dtProxyIp.AdddtProxyIpRow(false, type, ip, port, @"未验证", desc); }));
                                 #endregion
                             }
                             catch { }
@@ -326,8 +327,7 @@ namespace BrileVan.Common.Forms
 
         /// <summary>
         /// Opens the check-settings dialog on config. When it returns Yes, listeners are told and
-        /// the thread cap is reapplied from config.CheckProxyIpThreadCount, both only when
-        /// ConfigChanged has a handler attached.
+        /// the thread cap is reapplied from config.CheckProxyIpThreadCount.
         /// </summary>
         private void button_checkProxyIpSet_Click(object sender, EventArgs e)
         {
@@ -337,8 +337,8 @@ namespace BrileVan.Common.Forms
                 if (ConfigChanged != null)
                 {
                     ConfigChanged();
-                    this.threadManger1.SetMaxThreadCount(config.CheckProxyIpThreadCount);
                 }
+                this.threadManger1.SetMaxThreadCount(config.CheckProxyIpThreadCount);
             }
             if (dlg != null)
             {
@@ -503,7 +503,7 @@ namespace BrileVan.Common.Forms
                     // timing text but counts as invalid.
                     if (span < config.CheckProxyIpTimeout)
                     {
-                        validCount++;
+                        Interlocked.Increment(ref validCount);
                         state.result = true;
                     }
                     else
@@ -591,7 +591,8 @@ namespace BrileVan.Common.Forms
         int finishCount = 0;
 
         /// <summary>
-        /// Rows judged valid in the current run, shown in the completion message.
+        /// Rows judged valid in the current run, shown in the completion message; incremented
+        /// through Interlocked, as several checks can succeed at once.
         /// </summary>
         int validCount = 0;
 
@@ -616,7 +617,8 @@ namespace BrileVan.Common.Forms
         /// <summary>
         /// A null argument or 0 checks every row; any other value checks only rows with Select=1.
         /// The table stays locked while rows are handed out, so other code taking the same lock
-        /// waits until dispatch ends. Each row is marked as in progress just before it is added.
+        /// waits until dispatch ends. Each row is marked as in progress, on the UI thread that the
+        /// grid is bound on, just before it is added.
         /// </summary>
         private void backgroundWorker_checkIp_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -641,7 +643,7 @@ namespace BrileVan.Common.Forms
                             // Before each Add, the loop passes the pause event and
                             // threadManger1.WaitOne, and a stop request ends dispatch early.
                             threadManger1.WaitOne();
-                            row.State = "验证中...";
+                            this.Invoke(new MethodInvoker(delegate { row.State = "验证中..."; }));
                             threadManger1.Add(th_CheckProxyIp, row);
                         }
                     }
@@ -662,7 +664,7 @@ namespace BrileVan.Common.Forms
                                 break;
                             }
                             threadManger1.WaitOne();
-                            row.State = "验证中...";
+                            this.Invoke(new MethodInvoker(delegate { row.State = "验证中..."; }));
                             threadManger1.Add(th_CheckProxyIp, row);
                         }
                     }

@@ -219,12 +219,21 @@ namespace BrileVan.Common.Http
         /// 将字节数组转为图片  
         /// </summary>  
         /// <param name="Bytes">图片数据</param>  
-        /// <returns>图片</returns>  
+        /// <returns>图片，无数据或非图片数据时为null</returns>  
         public static Image ByteArrayToImage(byte[] Bytes)
         {
+            if (Bytes == null)
+                return null;
             MemoryStream ms = new MemoryStream(Bytes);
-            Image outImage = Image.FromStream(ms);
-            return outImage;
+            try
+            {
+                Image outImage = Image.FromStream(ms);
+                return outImage;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         #region 记录http访问过程

@@ -67,7 +67,13 @@ namespace BrileVan.Common.IO
 
                     replaced++;
 
-                    start = found + lengthFind;
+                    // A text match can span more or fewer characters than Find ("ｶﾞ" matches "ガ").
+                    int lengthMatch = lengthFind;
+                    if (Compare == CompareMethod.Text)
+                    {
+                        for (lengthMatch = 1; found + lengthMatch < length && myCompareInfo.Compare(Expression, found, lengthMatch, Find, 0, lengthFind, options) != 0; lengthMatch++) { }
+                    }
+                    start = found + lengthMatch;
                 }
             }
             return builder.ToString();

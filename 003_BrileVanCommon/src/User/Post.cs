@@ -2,7 +2,7 @@
  * Publishes a new forum topic as the given user and keeps what the server sends back. SendPost
  * first loads the user's home page if no form hash is held yet, because that hash goes in the
  * request body. It then fills the forum number into the new-topic URL, posts the URL-encoded
- * subject and message with a timestamp, and checks the response for an errorhandle_ message. The
+ * subject and message with a timestamp and the thread category, and checks the response for an errorhandle_ message. The
  * outcome is returned as an ErrorType, while the failure detail stays readable through ExPost and
  * the new topic number through Tid, so read those only after SendPost.
  */
@@ -72,8 +72,8 @@ namespace BrileVan.Common.User
                 // ...newthread&fid=12&topicsubmit=...
                 string url = Regex.Replace(this.user.Server.BasePath() + "forum.php?mod=post&action=newthread&fid={fid}&topicsubmit=yes&inajax=1", @"\{fid\}", this.fid.ToString(), RegexOptions.IgnoreCase);
                 // Subject and message are encoded with the same Server.Encode used for the request
-                // itself.
-                string poststr = string.Format("subject={0}&message={1}&posttime={2}&formhash={3}", new object[] { HttpUtility.UrlEncode(this.title, this.user.Server.Encode), HttpUtility.UrlEncode(this.body, this.user.Server.Encode), Functions._GetTimeStamp(), this.user.FormHash });
+                // itself; typeid is the thread category (0 for none).
+                string poststr = string.Format("subject={0}&message={1}&posttime={2}&formhash={3}&typeid={4}", new object[] { HttpUtility.UrlEncode(this.title, this.user.Server.Encode), HttpUtility.UrlEncode(this.body, this.user.Server.Encode), Functions._GetTimeStamp(), this.user.FormHash, this.typeid });
                 HttpResult rs = HttpBaseHelper.POST(url, poststr, this.user.CC, this.user.Server.BasePath(), this.user.Server.Encode, 0x7530, null, false, false, true, CsharpHttpHelper.Enum.ResultType.String);
                 // A transport failure is rethrown so the catch below records it together with the
                 // user name.

@@ -64,7 +64,7 @@ namespace BrileVan.Common.User
 
             WaitFormX.Show(this,"正在登录 ...");
             if (!backgroundWorker1.IsBusy)
-                backgroundWorker1.RunWorkerAsync();
+                backgroundWorker1.RunWorkerAsync(new string[] { this.textBox_lg_u.Text, this.textBox_lg_p.Text });
         }
 
         public void saveUser2Reg()
@@ -72,13 +72,13 @@ namespace BrileVan.Common.User
             try
             {
                 //sava user to file
-                string str = textBox_lg_u.Text;
+                string str = Encryp.UserProtect(textBox_lg_u.Text);
                 if (checkEdit_keepPass.Checked)
-                    str += "----"+textBox_lg_p.Text;
+                    str += "----"+Encryp.UserProtect(textBox_lg_p.Text);
         
                 string path = String.Format(@"{0}\{1}\Data\user.dat", Environment.GetFolderPath(Environment.SpecialFolder.Personal),wUser.AppName);
 
-                Functions._SaveHtml(path, Encryp.TripleDESCrypto(str));
+                Functions._SaveHtml(path, str);
             }
             catch (Exception ex)
             {
@@ -96,13 +96,13 @@ namespace BrileVan.Common.User
                 if (!File.Exists(path))
                     return;
 
-                string buffer = Encryp.TripleDESCryptoDe(LoadFile.LoadFileBody(path, System.Text.Encoding.Default));
+                string buffer = LoadFile.LoadFileBody(path, System.Text.Encoding.Default);
                 string[] arrayu = buffer.Split(new string[] { "----" }, StringSplitOptions.RemoveEmptyEntries);
 
-                this.textBox_lg_u.Text = arrayu[0];
+                this.textBox_lg_u.Text = Encryp.UserUnprotect(arrayu[0]);
                 if (arrayu.Length > 1)
                 {
-                    this.textBox_lg_p.Text = arrayu[1];
+                    this.textBox_lg_p.Text = Encryp.UserUnprotect(arrayu[1]);
                     this.checkEdit_keepPass.Checked = true;
                 }
                 else
@@ -125,8 +125,10 @@ namespace BrileVan.Common.User
             try
             {
                 this.wUser.Logout();
-                this.wUser.UserName = this.textBox_lg_u.Text;
-                this.wUser.PassWord = this.textBox_lg_p.Text;
+                // The click handler read the text boxes on the UI thread.
+                string[] login = (string[])e.Argument;
+                this.wUser.UserName = login[0];
+                this.wUser.PassWord = login[1];
 
                 // 如果需要安全验证
                 bool needSecCheck = this.wUser.IsNeedSecCheck();

@@ -59,7 +59,7 @@ namespace BrileVan.Common.User
                 return;
             }
             string path = String.Format(@"{0}\{1}\Data\user.dat", Environment.GetFolderPath(Environment.SpecialFolder.Personal), appName);
-            Functions._SaveHtml(path, Encryp.TripleDESCrypto(textBox_u.Text + "----" + textBox_p.Text));
+            Functions._SaveHtml(path, Encryp.UserProtect(textBox_u.Text) + "----" + Encryp.UserProtect(textBox_p.Text));
             this.DialogResult = DialogResult.Yes;
         }
     }
