@@ -14,6 +14,7 @@ namespace Tests
             Assert.DoesNotContain("<div", html);
             Assert.Contains("one", html);
             Assert.Contains("<br>", html);
+            Assert.Contains("<img src=\"http://a.example/p.png\"", Functions.FilterBodyHtml("<span><img src=\"http://a.example/p.png\"></span>text"));
         }
     }
 }

@@ -21,7 +21,7 @@ namespace Aldedor.COM
 		public const int E_POINTER = unchecked((int)0x80004003);
 		public const int E_ABORT = unchecked((int)0x80004004);
 		public const int E_FAIL = unchecked((int)0x80004005);
-		public const int E_ACCESSDENIED = unchecked((int)0x80070006);
+		public const int E_ACCESSDENIED = unchecked((int)0x80070005);
 		public const int E_HANDLE = unchecked((int)0x80070006);
 		public const int E_INVALIDARG = unchecked((int)0x80070057);
 		public const int E_UNEXPECTED = unchecked((int)0x8000FFFF);
@@ -69,7 +69,7 @@ namespace Aldedor.COM.IOleCommandTarget
 		/// PreserveSig returns the HRESULT as an int instead of throwing.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.PreserveSig)]
-		int QueryStatus(ref Guid pguidCmdGroup, uint cCmds, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1)] OLECMD prgCmds, ref IntPtr pCmdText);
+		int QueryStatus(ref Guid pguidCmdGroup, uint cCmds, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1)] OLECMD[] prgCmds, ref IntPtr pCmdText);
     
 		[MethodImpl(MethodImplOptions.PreserveSig)]
 		int Exec(ref Guid pguidCmdGroup, uint nCmdID, uint nCmdExecOpt, ref object pvaIn, ref object pvaOut);

@@ -246,9 +246,8 @@ namespace BrileVan.Html.Editor.Classes
                     }
                 }
 
-                // Whitespace-only text removes the node, even a font that holds just an image or a
-                // <br>.
-                if (string.IsNullOrEmpty(node.InnerText.Trim()))
+                // Whitespace-only text removes the node, unless it holds an image or a <br>.
+                if (string.IsNullOrEmpty(node.InnerText.Trim()) && node.SelectSingleNode(".//img|.//br") == null)
                 {
                     node.Remove();
                     return;
@@ -297,7 +296,7 @@ namespace BrileVan.Html.Editor.Classes
                 }
 
                 // Empty spans are removed the same way as in doFont.
-                if (string.IsNullOrEmpty(node.InnerText.Trim()))
+                if (string.IsNullOrEmpty(node.InnerText.Trim()) && node.SelectSingleNode(".//img|.//br") == null)
                 {
                     node.Remove();
                     return;
