@@ -1,4 +1,4 @@
-// Stand-in for the DevExpress types that the TreeList part (005) builds on: its base control, the
+// Stand-in for the DevExpress types that the TreeList part builds on: its base control, the
 // interfaces it lists (empty, as TreeList calls none of their members), attributes, and the
 // coded-UI lookup. Namespaces named only in using directives get a holder class.
 using System;
