@@ -32,16 +32,15 @@ namespace BrileVan.Common.User
         Exception exception;
 
         /// <summary>
-        /// u is the user name, p the password and e the email; each instance gets a fresh cookie
-        /// container of its own.
+        /// Each instance gets a fresh cookie container of its own.
         /// </summary>
-        public CRegister(string u, string p,string e, string mac, Server s)
+        public CRegister(string userName, string password,string email, string mac, Server server)
         {
-            userName = u;
-            password = p;
-            email = e;
+            this.userName = userName;
+            this.password = password;
+            this.email = email;
             this.mac = mac;
-            server = s; 
+            this.server = server; 
             cc = new CookieContainer();
         }
 

@@ -16,7 +16,7 @@ namespace BrileVan.Common.User
 
     internal class Post
     {
-        private System.Exception ex_post;
+        private Exception ex_post;
         private int fid;
         private const string postUrl = "forum.php?mod=post&action=newthread&fid={fid}&topicsubmit=yes&inajax=1";
         private string title;
@@ -44,15 +44,15 @@ namespace BrileVan.Common.User
         /// </summary>
         private void getTid(string resHtml)
         {
-            string input = @"[""']tid[""']:[""'](\d+)[""']";
-            Match match = Regex.Match(resHtml, input, RegexOptions.IgnoreCase);
+            string pattern = @"[""']tid[""']:[""'](\d+)[""']";
+            Match match = Regex.Match(resHtml, pattern, RegexOptions.IgnoreCase);
             if (match.Success)
             {
                 this.tid = Convert.ToInt32(match.Groups[1].Value);
             }
         }
 
-        public System.Exception ExPost
+        public Exception ExPost
         {
             get
             {
@@ -70,11 +70,11 @@ namespace BrileVan.Common.User
                 }
                 // The {fid} placeholder is replaced case-insensitively, so fid 12 yields
                 // ...newthread&fid=12&topicsubmit=...
-                string url = Regex.Replace(this.user.Server.BasePath() + "forum.php?mod=post&action=newthread&fid={fid}&topicsubmit=yes&inajax=1", @"\{fid\}", this.fid.ToString(), RegexOptions.IgnoreCase);
+                string url = Regex.Replace(this.user.Server.BasePath() + postUrl, @"\{fid\}", this.fid.ToString(), RegexOptions.IgnoreCase);
                 // Subject and message are encoded with the same Server.Encode used for the request
                 // itself; typeid is the thread category (0 for none).
-                string poststr = string.Format("subject={0}&message={1}&posttime={2}&formhash={3}&typeid={4}", new object[] { HttpUtility.UrlEncode(this.title, this.user.Server.Encode), HttpUtility.UrlEncode(this.body, this.user.Server.Encode), Functions._GetTimeStamp(), this.user.FormHash, this.typeid });
-                HttpResult rs = HttpBaseHelper.POST(url, poststr, this.user.CC, this.user.Server.BasePath(), this.user.Server.Encode, 0x7530, null, false, false, true, CsharpHttpHelper.Enum.ResultType.String);
+                string poststr = string.Format("subject={0}&message={1}&posttime={2}&formhash={3}&typeid={4}", HttpUtility.UrlEncode(this.title, this.user.Server.Encode), HttpUtility.UrlEncode(this.body, this.user.Server.Encode), Functions._GetTimeStamp(), this.user.FormHash, this.typeid);
+                HttpResult rs = HttpBaseHelper.POST(url, poststr, this.user.CC, this.user.Server.BasePath(), this.user.Server.Encode, 30000, null, false, false, true, CsharpHttpHelper.Enum.ResultType.String);
                 // A transport failure is rethrown so the catch below records it together with the
                 // user name.
                 if (rs.Exception != null)
@@ -87,17 +87,17 @@ namespace BrileVan.Common.User
                 Match match = Regex.Match(rs.Html, @"errorhandle_[\w\-]*\([""'](?<error>[^""']+)[""']", RegexOptions.IgnoreCase);
                 if (match.Success)
                 {
-                    this.ex_post = new System.Exception(match.Groups["error"].Value);
+                    this.ex_post = new Exception(match.Groups["error"].Value);
                     return ErrorType.ServerBack;
                 }
                 this.getTid(rs.Html);
                 return ErrorType.Success;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 // The message gets the user name in parentheses, as in "Timed out(user)", and the
                 // caught exception is kept as the inner exception.
-                this.ex_post = new System.Exception(string.Format("{0}({1})", ex.Message, this.user.UserName), ex);
+                this.ex_post = new Exception(string.Format("{0}({1})", ex.Message, this.user.UserName), ex);
                 return ErrorType.Exception;
             }
         }

@@ -15,7 +15,7 @@ namespace BrileVan.Common.User
 
     internal class Reply
     {
-        private System.Exception except;
+        private Exception except;
         private string message = "";
         private const string replyUrl = "forum.php?mod=post&action=reply&tid={tid}&replysubmit=yes&infloat=yes&handlekey=reply&inajax=1";
         private int tid;
@@ -43,9 +43,9 @@ namespace BrileVan.Common.User
                 }
                 // The topic number replaces {tid}, so tid 88 yields
                 // ...action=reply&tid=88&replysubmit=...
-                string url = Regex.Replace(this.user.Server.BasePath() + "forum.php?mod=post&action=reply&tid={tid}&replysubmit=yes&infloat=yes&handlekey=reply&inajax=1", @"\{tid\}", this.tid.ToString(), RegexOptions.IgnoreCase);
+                string url = Regex.Replace(this.user.Server.BasePath() + replyUrl, @"\{tid\}", this.tid.ToString(), RegexOptions.IgnoreCase);
                 string poststr = string.Format("message={0}&posttime={1}&formhash={2}", HttpUtility.UrlEncode(this.message, this.user.Server.Encode), Functions._GetTimeStamp(), this.user.FormHash);
-                HttpResult hr = HttpBaseHelper.POST(url, poststr, this.user.CC, this.user.Server.BasePath(), this.user.Server.Encode, 0x7530, null, false, false, true, CsharpHttpHelper.Enum.ResultType.String);
+                HttpResult hr = HttpBaseHelper.POST(url, poststr, this.user.CC, this.user.Server.BasePath(), this.user.Server.Encode, 30000, null, false, false, true, CsharpHttpHelper.Enum.ResultType.String);
                 // A transport failure is rethrown so it ends in the catch block with the user name
                 // attached.
                 if (hr.Exception != null)
@@ -55,21 +55,21 @@ namespace BrileVan.Common.User
                 Match match = Regex.Match(hr.Html, @"errorhandle_[\w\-]*\([""'](?<error>[^""']+)[""']", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 if (match.Success)
                 {
-                    this.except = new System.Exception(match.Groups["error"].Value);
+                    this.except = new Exception(match.Groups["error"].Value);
                     return ErrorType.ServerBack;
                 }
                 return ErrorType.Success;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 // Only the message plus the user name in parentheses is kept here, and the caught
                 // exception is not attached as inner.
-                this.except = new System.Exception(string.Format("{0}({1})", ex.Message, this.user.UserName));
+                this.except = new Exception(string.Format("{0}({1})", ex.Message, this.user.UserName));
                 return ErrorType.Exception;
             }
         }
 
-        public System.Exception ExReply
+        public Exception ExReply
         {
             get
             {
