@@ -6,12 +6,6 @@ using System.Net;
 using System.Text;
 using CsharpHttpHelper.Enum;
 
-namespace HttpHelper
-{
-    // The proxy manager names this namespace in a using directive only.
-    internal static class NamespaceHolder { }
-}
-
 namespace CsharpHttpHelper.Enum
 {
     public enum ResultType { String, Byte }

@@ -19,7 +19,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraEditors.Repository;
 using BrileVan.Common.SwitchIpClass;
 using System.Text.RegularExpressions;
-using HttpHelper;
 using System.IO;
 using CsharpHttpHelper;
 using System.Net;

@@ -14,21 +14,21 @@ namespace BrileVan.Common.SwitchIpClass
         {
             // A cell that can't be converted keeps int.MaxValue, so unreadable rows sort after
             // every readable one; e.g. "40" against "n/a" gives -1.
-            int int1=int.MaxValue;
+            int delay1=int.MaxValue;
             try
             {
-                int1 = Convert.ToInt32(x.Cells[1]);
+                delay1 = Convert.ToInt32(x.Cells[1]);
             }
             catch { }
-            int int2=int.MaxValue;
+            int delay2=int.MaxValue;
             try
             {
-                int2 = Convert.ToInt32(y.Cells[1]);
+                delay2 = Convert.ToInt32(y.Cells[1]);
             }
             catch { }
-            if (int1 > int2)
+            if (delay1 > delay2)
                 return 1;
-            else if (int1 < int2)
+            else if (delay1 < delay2)
                 return -1;
             else
                 return 0;
@@ -39,13 +39,13 @@ namespace BrileVan.Common.SwitchIpClass
             // the row, and the delay must be strictly below the limit, so 80 fails a limit of 80.
             if (delaytime <= 0)
                 return true;
-            int int1 = int.MaxValue;
+            int delay = int.MaxValue;
             try
             {
-                int1 = Convert.ToInt32(x.Cells[1]);
+                delay = Convert.ToInt32(x.Cells[1]);
             }
             catch { return false; }
-            if (int1 < delaytime)
+            if (delay < delaytime)
                 return true;
             return false;
         }
