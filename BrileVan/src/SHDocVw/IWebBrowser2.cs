@@ -1,12 +1,6 @@
-using Microsoft.CSharp.RuntimeBinder;
-
-using System;
-using System.CodeDom.Compiler;
-using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Runtime.Versioning;
 
 namespace SHDocVw
 {

@@ -33,14 +33,14 @@ namespace BrileVan.Html.Editor.Classes
             bodyHtml = pureImageTag(bodyHtml);
 
             // spanTags
-            HtmlAgilityPack.HtmlDocument document = new HtmlAgilityPack.HtmlDocument();
+            HtmlDocument document = new HtmlDocument();
             document.LoadHtml(bodyHtml);
 
             // SelectNodes returns null, not an empty collection, when nothing matches.
-            HtmlAgilityPack.HtmlNodeCollection spans = document.DocumentNode.SelectNodes("//span");
+            HtmlNodeCollection spans = document.DocumentNode.SelectNodes("//span");
             if (spans != null)
             {
-                foreach (HtmlAgilityPack.HtmlNode node in spans)
+                foreach (HtmlNode node in spans)
                 {
                     // doSpan renames each span to font, so the font pass below also sees the
                     // converted spans.
@@ -52,7 +52,7 @@ namespace BrileVan.Html.Editor.Classes
             spans = document.DocumentNode.SelectNodes("//font");
             if (spans != null)
             {
-                foreach (HtmlAgilityPack.HtmlNode node in spans)
+                foreach (HtmlNode node in spans)
                 {
                     doFont(document, node, ".//font");
                 }
