@@ -230,7 +230,7 @@ namespace BrileVan.Common.User
 
         private void textBox_lg_p_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 button_login_Click(this.button_login, null);
             }
@@ -238,7 +238,7 @@ namespace BrileVan.Common.User
 
         private void textBox_lg_u_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 button_login_Click(this.button_login, null);
             }
