@@ -2,9 +2,9 @@
  * Publishes a new forum topic as the given user and keeps what the server sends back. SendPost
  * first loads the user's home page if no form hash is held yet, because that hash goes in the
  * request body. It then fills the forum number into the new-topic URL, posts the URL-encoded
- * subject and message with a timestamp and the thread category, and checks the response for an errorhandle_ message. The
- * outcome is returned as an ErrorType, while the failure detail stays readable through ExPost and
- * the new topic number through Tid, so read those only after SendPost.
+ * subject and message with a timestamp and the thread category, and checks the response for an
+ * errorhandle_ message. The outcome is returned as an ErrorType, while the failure detail stays
+ * readable through ExPost and the new topic number through Tid, so read those only after SendPost.
  */
 namespace BrileVan.Common.User
 {
